@@ -17,13 +17,13 @@ public partial class Admin_AdminLogin : System.Web.UI.Page
         }
         else
         {
-            Response.Redirect("~/Admin/AdminHome.aspx");
+            Response.Redirect("~/Admin/Adminhome.aspx");
         }
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
         // Abandoning the session logs the user out and sends them back to the login form.
         Session.Abandon();
-        Response.Redirect("~/Admin/AdminHome.aspx");
+        Response.Redirect("~/Admin/Adminhome.aspx");
     }
 }

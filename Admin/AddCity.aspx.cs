@@ -22,8 +22,7 @@ public partial class Admin_AddCity : System.Web.UI.Page
         }
         else
         {
-            // Stored as "City.aspx" even though this page is AddCity.
-            Session["page"] = "City.aspx";
+            Session["page"] = "AddCity.aspx";
             Response.Redirect("~/Admin/LoginReq.aspx");
         }
     }

@@ -1,0 +1,5 @@
+public class AREA_BAL
+{
+    public long pin;
+    public string arnm;
+}

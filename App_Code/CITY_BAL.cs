@@ -1,0 +1,4 @@
+public class CITY_BAL
+{
+    public string citynm;
+}
