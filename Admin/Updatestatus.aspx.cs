@@ -197,8 +197,6 @@ protected void gdadviewstatus_RowDataBound(object sender, GridViewRowEventArgs e
               else if (stat.Text == "Complete")
               {
                   Label cmpdt = (Label)e.Row.FindControl("lblvercpltn");
-                  // "FINISHED" is not a date, so Convert.ToDateTime below throws for completed
-                  // rows unless this is handled.
                   cmpdt.Text = "FINISHED";
                   Label strtdt = (Label)e.Row.FindControl("lblverstart");
                   DateTime date = Convert.ToDateTime(strtdt.Text);
@@ -208,6 +206,8 @@ protected void gdadviewstatus_RowDataBound(object sender, GridViewRowEventArgs e
                   e.Row.Cells[9].Controls.Add(lblcmp);
                   lblcmp.Text = "WORKE DONE!";
                   lblcmp.ForeColor = Color.Green;
+                  // A completed row has no due date, so it skips the reminder colouring.
+                  return;
               }
               //'''''''''''''''''' For Reminder color''''''''''''''''
               Label compldt = (Label)e.Row.FindControl("lblvercpltn");

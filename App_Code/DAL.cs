@@ -71,4 +71,64 @@ public class DAL
     {
         execute("DELETE FROM area WHERE ar_id=@p0", id);
     }
+    public DataTable fillgdcon()
+    {
+        return select("SELECT * FROM service WHERE sev_ser='Connection'");
+    }
+    public void delgdcon(string ono)
+    {
+        execute("DELETE FROM service WHERE sev_ono=@p0 AND sev_ser='Connection'", ono);
+    }
+    public void updatestatuscon(string ono, string status)
+    {
+        execute("UPDATE service SET sev_status=@p1 WHERE sev_ono=@p0 AND sev_ser='Connection'", ono, status);
+    }
+    public DataTable fillgdcmp()
+    {
+        return select("SELECT * FROM service WHERE sev_ser='Complaint'");
+    }
+    public void delgdcmp(string ono)
+    {
+        execute("DELETE FROM service WHERE sev_ono=@p0 AND sev_ser='Complaint'", ono);
+    }
+    public void updatestatuscmp(string ono, string status)
+    {
+        execute("UPDATE service SET sev_status=@p1 WHERE sev_ono=@p0 AND sev_ser='Complaint'", ono, status);
+    }
+    public DataTable adverifystatus()
+    {
+        return select("SELECT * FROM service");
+    }
+    public DataTable details(string ono)
+    {
+        return select("SELECT * FROM service WHERE sev_ono=@p0", ono);
+    }
+    public DataTable gettimerdata()
+    {
+        return select("SELECT * FROM timer");
+    }
+    public void Timerdata(string unm, string time, string ono, long len)
+    {
+        execute("INSERT INTO timer (Emp_unm, t_time, sev_ono, t_len) VALUES (@p0, @p1, @p2, @p3)", unm, time, ono, len);
+    }
+    public void updttimer(string unm, string time, long len)
+    {
+        execute("UPDATE timer SET t_time=@p1, t_len=@p2 WHERE Emp_unm=@p0", unm, time, len);
+    }
+    public DataTable fillgdcr()
+    {
+        return select("SELECT * FROM resident");
+    }
+    public void delresident(int id)
+    {
+        execute("DELETE FROM resident WHERE cr_id=@p0", id);
+    }
+    public DataTable fillgdce()
+    {
+        return select("SELECT * FROM employee");
+    }
+    public void delemp(int id)
+    {
+        execute("DELETE FROM employee WHERE ce_id=@p0", id);
+    }
 }

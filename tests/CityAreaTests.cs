@@ -38,14 +38,21 @@ public class CityAreaTests
         Assert.DoesNotContain(renamed, site.Page);
     }
 
-    [Fact]
-    public async Task APageOpenedWithoutSessionReturnsAfterSignIn()
+    [Theory]
+    [InlineData("AddCity.aspx", "LoginReq.aspx", "AddCity.aspx")]
+    [InlineData("Area.aspx", "LoginReq.aspx", "Area.aspx")]
+    [InlineData("Connection.aspx", "LoginReq.aspx", "Connection.aspx")]
+    [InlineData("Complaint.aspx", "LoginReq.aspx", "Complaint.aspx")]
+    [InlineData("Details.aspx?ono=1", "LoginReq.aspx", "Connection.aspx")]
+    [InlineData("Details2.aspx?ono=1", "LoginReq.aspx", "Complaint.aspx")]
+    [InlineData("User.aspx", "LoginReq.aspx", "User.aspx")]
+    [InlineData("Updatestatus.aspx", "Adminhome.aspx", "AdminLogin.aspx")]
+    public async Task APageOpenedWithoutSessionAsksForSignIn(string page, string form, string after)
     {
         Site site = new Site();
-        await site.Get("AddCity.aspx");
-        Assert.EndsWith("LoginReq.aspx", site.Url);
+        await site.Get(page);
+        Assert.EndsWith(form, site.Url);
         await site.Click("btnlogin", "", "txtunm", "admin", "txtpass", "admin");
-        Assert.EndsWith("AddCity.aspx", site.Url);
-        Assert.Contains("txtaddct", site.Page);
+        Assert.EndsWith(after, site.Url);
     }
 }

@@ -33,24 +33,35 @@ class Site
         }
         return Read(await http.PostAsync(Url, new FormUrlEncodedContent(form)));
     }
-    // Presses the button of that id, the first after the text.
-    public Task<string> Click(string id, string after = "", params string[] fields)
+    // Presses the button of that id in the table row that shows the text.
+    public Task<string> Click(string id, string row = "", params string[] fields)
     {
-        string name = Name(id, after);
+        string name = Name(id, row);
         string value = Regex.Match(Page, "name=\"" + Regex.Escape(name) + "\" value=\"([^\"]*)\"").Groups[1].Value;
         return Post(fields.Concat(new[] { name, value }).ToArray());
     }
-    // Follows the postback link with that text, such as a grid's Edit or Delete, the first after the text.
-    public Task<string> Link(string text, string after, params string[] fields)
+    // Follows the postback link or button with that text, such as a grid's Edit or Delete, in the table row that shows the text.
+    public Task<string> Link(string text, string row, params string[] fields)
     {
-        Match m = Regex.Match(Page.Substring(Page.IndexOf(after)), "__doPostBack\\(&#39;([^&]*)&#39;,&#39;([^&]*)&#39;\\)\">" + text + "<");
-        return Post(fields.Concat(new[] { "__EVENTTARGET", m.Groups[1].Value, "__EVENTARGUMENT", m.Groups[2].Value }).ToArray());
+        string call = "__doPostBack\\(&#39;(?<target>[^&]*)&#39;,&#39;(?<argument>[^&]*)&#39;\\)";
+        Match m = Regex.Match(Row(row), call + "\">" + text + "<|value=\"" + text + "\" onclick=\"javascript:" + call);
+        return Post(fields.Concat(new[] { "__EVENTTARGET", m.Groups["target"].Value, "__EVENTARGUMENT", m.Groups["argument"].Value }).ToArray());
     }
-    // The full name of the first field of that id after the text.
-    string Name(string id, string after = "")
+    // The full name of the field of that id in the table row that shows the text.
+    string Name(string id, string row = "")
     {
-        Match m = Regex.Match(Page.Substring(Page.IndexOf(after)), "name=\"(([^\"]*\\$)?" + Regex.Escape(id) + ")\"");
+        Match m = Regex.Match(Row(row), "name=\"(([^\"]*\\$)?" + Regex.Escape(id) + ")\"");
         return m.Success ? m.Groups[1].Value : id;
+    }
+    // The table row that shows the text, or the whole page for "".
+    public string Row(string text)
+    {
+        if (text == "")
+        {
+            return Page;
+        }
+        int at = Page.IndexOf(text, Page.IndexOf("<tr")), start = Page.LastIndexOf("<tr", at);
+        return Page.Substring(start, Page.IndexOf("</tr>", at) - start);
     }
     public async Task SignIn()
     {
@@ -67,7 +78,7 @@ class Site
 
     public static string Unique(string prefix)
     {
-        return prefix + DateTime.Now.Ticks % 1000000000;
+        return prefix + DateTime.Now.Ticks % 1000000000000;
     }
     public static object Sql(string sql, params object[] values)
     {

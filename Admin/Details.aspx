@@ -1,0 +1,11 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Details.aspx.cs" Inherits="Admin_Details" %>
+<html>
+<head runat="server"><title>Details</title></head>
+<body>
+<form id="form1" runat="server">
+<a href="AdminLogin.aspx">Admin</a> <a href="Connection.aspx">Connections</a>
+<asp:Button ID="btnlgout" runat="server" Text="Logout" OnClick="btnlgout_Click" />
+<asp:DetailsView ID="dvdetails" runat="server" />
+</form>
+</body>
+</html>
