@@ -11,7 +11,12 @@ if [ -n "$missing" ]; then
     apt-get update
     DEBIAN_FRONTEND=noninteractive apt-get install -y $missing
 fi
-service mariadb start
+# MariaDB is stopped again at the end only if this script started it.
+stop_mariadb=""
+if ! service mariadb status > /dev/null; then
+    service mariadb start
+    stop_mariadb="service mariadb stop"
+fi
 mysql -e "CREATE DATABASE IF NOT EXISTS program; CREATE USER IF NOT EXISTS 'program'@'%' IDENTIFIED BY 'program';
     GRANT ALL ON program.* TO 'program'@'%';"
 mysql program < App_Data/schema.sql
@@ -20,7 +25,7 @@ fastcgi-mono-server4 /applications=/:"$PWD" /socket=tcp:127.0.0.1:9000 > fastcgi
 fastcgi=$!
 nginx -p "$PWD" -c nginx.conf > nginx.log 2>&1 &
 web=$!
-trap 'kill $web $fastcgi' EXIT
+trap "kill $web $fastcgi; $stop_mariadb" EXIT
 # The first request compiles the site.
 for i in $(seq 120); do
     curl -sf http://127.0.0.1:8080/Admin/Adminhome.aspx > /dev/null && break
