@@ -73,6 +73,10 @@ public partial class Admin_Updatestatus : System.Web.UI.Page
            
            
         }
+        else if (Session["Admin"] == null)
+        {
+            Response.Redirect("~/Admin/Adminhome.aspx");
+        }
     }
  
  protected void Button1_Click(object sender, EventArgs e)
@@ -200,7 +204,7 @@ protected void gdadviewstatus_RowDataBound(object sender, GridViewRowEventArgs e
                   cmpdt.Text = "FINISHED";
                   Label strtdt = (Label)e.Row.FindControl("lblverstart");
                   DateTime date = Convert.ToDateTime(strtdt.Text);
-                  Button complte = (Button)e.Row.Cells[9].Controls[0];
+                  Button complte = status;
                   e.Row.Cells[9].Controls.Remove(complte);
                   Label lblcmp = new Label();
                   e.Row.Cells[9].Controls.Add(lblcmp);

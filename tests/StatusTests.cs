@@ -22,6 +22,7 @@ public class StatusTests
         Arrange(ono + "U", "Under-Progress", 10);
         Arrange(ono + "C", "Complete", 10);
         Arrange(ono + "N", "Waiting", 10, "emp", "Not Applicable");
+        Arrange(ono + "X", "Complete", 10, "emp", "Not Applicable");
         Site site = new Site();
         await site.SignIn();
         await site.Get("Updatestatus.aspx");
@@ -31,6 +32,7 @@ public class StatusTests
         Assert.Contains("FINISHED", site.Row(ono + "C"));
         Assert.Contains("WORKE DONE!", site.Row(ono + "C"));
         Assert.Contains("Not Accepted.", site.Row(ono + "N"));
+        Assert.Contains("WORKE DONE!", site.Row(ono + "X"));
     }
 
     [Fact]
@@ -74,6 +76,9 @@ public class StatusTests
         await site.Get("Updatestatus.aspx");
         await site.Link("Edit", ono);
         Assert.Contains("<span id=\"lblono\">" + ono + "</span>", site.Page);
+        Site signedOut = new Site { Page = site.Page, Url = site.Url };
+        await signedOut.Click("Button1", "", "ddlupdtstatus", "Complete");
+        Assert.Equal("Waiting", Site.Sql("SELECT sev_status FROM service WHERE sev_ono=@p0", ono));
         await site.Click("Button1", "", "ddlupdtstatus", "Under-Progress");
         Assert.Contains("Status Changed Successfully", site.Page);
         Assert.Equal("Under-Progress", Site.Sql("SELECT sev_status FROM service WHERE sev_ono=@p0", ono));
