@@ -160,15 +160,15 @@ protected void gdadviewstatus_RowDataBound(object sender, GridViewRowEventArgs e
       {
           if (e.Row.RowType == DataControlRowType.DataRow)
           {
-              Button reminder1 = (Button)e.Row.FindControl("action");
-              reminder1.Enabled = false;
+              Button reminder = (Button)e.Row.FindControl("action");
+              reminder.Enabled = false;
               // Cell 9 is expected to hold the edit button as its first control; changing the
               // column order breaks this cast.
-              Button status = (Button)e.Row.Cells[9].Controls[0];
+              Button edit = (Button)e.Row.Cells[9].Controls[0];
               Label ver = (Label)e.Row.FindControl("lblverdoc");
               if (ver.Text == "Not Applicable")
               {
-                  e.Row.Cells[9].Controls.Remove(status);
+                  e.Row.Cells[9].Controls.Remove(edit);
                   Label lbl = new Label();
                   e.Row.Cells[9].Controls.Add(lbl);
                   lbl.Text = "Not Accepted.";
@@ -204,8 +204,7 @@ protected void gdadviewstatus_RowDataBound(object sender, GridViewRowEventArgs e
                   cmpdt.Text = "FINISHED";
                   Label strtdt = (Label)e.Row.FindControl("lblverstart");
                   DateTime date = Convert.ToDateTime(strtdt.Text);
-                  Button complte = status;
-                  e.Row.Cells[9].Controls.Remove(complte);
+                  e.Row.Cells[9].Controls.Remove(edit);
                   Label lblcmp = new Label();
                   e.Row.Cells[9].Controls.Add(lblcmp);
                   lblcmp.Text = "WORKE DONE!";
@@ -224,8 +223,8 @@ protected void gdadviewstatus_RowDataBound(object sender, GridViewRowEventArgs e
              if (cmpldt.AddDays(-1) == today)
               {
                   e.Row.BackColor = Color.Orange;
-                  reminder1.Text = "Reminder";
-                  reminder1.Enabled = true;
+                  reminder.Text = "Reminder";
+                  reminder.Enabled = true;
                   dt = d.gettimerdata();
                   Label onol = (Label)e.Row.FindControl("lblverono");
                   string ono1 = onol.Text;
@@ -233,7 +232,7 @@ protected void gdadviewstatus_RowDataBound(object sender, GridViewRowEventArgs e
                   {
                       if (ono1 == dt.Rows[i]["sev_ono"].ToString())
                       {
-                          reminder1.Enabled = false;
+                          reminder.Enabled = false;
                       }
                   }
               }
@@ -243,7 +242,7 @@ protected void gdadviewstatus_RowDataBound(object sender, GridViewRowEventArgs e
               if(cmpldt==today)
               {
                   e.Row.BackColor = Color.Red;
-                  reminder1.Enabled=true;
+                  reminder.Enabled=true;
               }
              
 
