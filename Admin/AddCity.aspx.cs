@@ -50,10 +50,10 @@ public partial class Admin_AddCity : System.Web.UI.Page
     {
         // The data key is the city id; RowUpdating and RowDeleting both read it as a 32-bit
         // number.
-        int ctnm = Convert.ToInt32(gdct.DataKeys[e.RowIndex].Value.ToString());
+        int ctid = Convert.ToInt32(gdct.DataKeys[e.RowIndex].Value.ToString());
         TextBox txt = (TextBox)gdct.Rows[e.RowIndex].FindControl("txtctnm");
         string city = txt.Text;
-        d.updtcity(city, ctnm);
+        d.updtcity(city, ctid);
         gdct.EditIndex = -1;
         fillgd();
     }
@@ -65,8 +65,8 @@ public partial class Admin_AddCity : System.Web.UI.Page
     protected void gdct_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
 
-         int ctnm = Convert.ToInt32(gdct.DataKeys[e.RowIndex].Value.ToString());
-        d.delcity(ctnm);
+         int ctid = Convert.ToInt32(gdct.DataKeys[e.RowIndex].Value.ToString());
+        d.delcity(ctid);
         fillgd();
     }
     protected void btnlgout_Click(object sender, EventArgs e)

@@ -49,10 +49,10 @@ public partial class Admin_Area : System.Web.UI.Page
     {
         
         // The data key is the area id, parsed as a 64-bit number.
-        long arnm = Convert.ToInt64(gdar.DataKeys[e.RowIndex].Value.ToString());
+        long arid = Convert.ToInt64(gdar.DataKeys[e.RowIndex].Value.ToString());
         TextBox txt = (TextBox)gdar.Rows[e.RowIndex].FindControl("txtarnm");
         string ar = txt.Text;
-        d.updtarea(arnm, ar);
+        d.updtarea(arid, ar);
         // Resetting EditIndex to -1 leaves edit mode before rebinding.
         gdar.EditIndex = -1;
         fillgd();
@@ -67,8 +67,8 @@ public partial class Admin_Area : System.Web.UI.Page
     {
         // Parsed as 32-bit here but as 64-bit in RowUpdating, so ids above Int32.MaxValue throw
         // only on delete.
-        long arnm = Convert.ToInt32(gdar.DataKeys[e.RowIndex].Value.ToString());
-        d.delarea(arnm);
+        long arid = Convert.ToInt32(gdar.DataKeys[e.RowIndex].Value.ToString());
+        d.delarea(arid);
         fillgd();
        
     }
