@@ -24,7 +24,7 @@ public partial class Admin_Adminhome : System.Web.UI.Page
   
         lbllogin.Visible = true;
         lbllogin.Text = res;
-        string rs = ("welcome  " + txtunm.Text);
+        string rs = "welcome  " + txtunm.Text;
         if (res == rs)
         {
             Session["Admin"] = txtunm.Text;

@@ -17,7 +17,6 @@ public partial class Admin_Complaint : System.Web.UI.Page
         {
             if (!IsPostBack)
             {
-                dt = new DataTable();
                 dt = d.fillgdcmp();
                 if (dt.Rows.Count == 0)
                 {

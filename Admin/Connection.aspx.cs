@@ -17,7 +17,6 @@ public partial class Admin_Connection : System.Web.UI.Page
         {
             if (!IsPostBack)
             {
-                dt = new DataTable();
                 dt = d.fillgdcon();
                 if (dt.Rows.Count == 0)
                 {

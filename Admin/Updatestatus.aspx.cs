@@ -32,9 +32,9 @@ public partial class Admin_Updatestatus : System.Web.UI.Page
             // "Under Progress" would shift the fields, and fewer than three parts throws
             // IndexOutOfRange.
             stat = str.Split(' ');
-            lblono.Text = stat[0].ToString();
-            lblunm.Text = stat[1].ToString();
-            lblstatus.Text = stat[2].ToString();
+            lblono.Text = stat[0];
+            lblunm.Text = stat[1];
+            lblstatus.Text = stat[2];
             // The "page" query value ("Connection" or "Complaint") picks which update call
             // Button1_Click makes, so it is copied into ViewState to survive the postback.
             if(Request.QueryString["page"]!=null)
@@ -43,14 +43,12 @@ public partial class Admin_Updatestatus : System.Web.UI.Page
             Panel1.Visible = true;
             // ViewState "i" set to 1 marks that a row was chosen; Button1_Click reports an error
             // if it is absent or not 1.
-            int i = 1;
-            ViewState["i"] = i;
-            ViewState["ser"] = Request.QueryString["page"].ToString();
+            ViewState["i"] = 1;
+            ViewState["ser"] = Request.QueryString["page"];
             }
             }
           else if (Session["Admin"] != null)
             {
-                dt=new DataTable();
                 // The list is read twice, once here for the empty check and again for binding.
                 dt=d.adverifystatus();
                 if(dt.Rows.Count==0)
@@ -145,14 +143,13 @@ public partial class Admin_Updatestatus : System.Web.UI.Page
           Label ser = (Label)gdadviewstatus.Rows[e.NewEditIndex].FindControl("lblverser");
           string seva = ser.Text;
           ViewState["ser"] = seva;
-          int i = 1;
-          ViewState["i"] = i;
+          ViewState["i"] = 1;
           Panel1.Visible = true;
           string str = Session["status"].ToString();
           string[] stat1 = str.Split(' ');
-          lblono.Text = stat1[0].ToString();
-          lblunm.Text = stat1[1].ToString();
-          lblstatus.Text = stat1[2].ToString();
+          lblono.Text = stat1[0];
+          lblunm.Text = stat1[1];
+          lblstatus.Text = stat1[2];
       gdadviewstatus.DataSource = d.adverifystatus();
       gdadviewstatus.DataBind();
       }
@@ -283,7 +280,7 @@ protected void btnlgout_Click(object sender, EventArgs e)
                   string time = System.DateTime.Now.ToString();
                   // A zero length stops the timer; an existing record for the employee is updated,
                   // otherwise a new one is added.
-                  const Int64 stoptimer = 00;
+                  const Int64 stoptimer = 0;
                   dt = d.gettimerdata();
                   bool found = false;
                   for (int i = 0; i < dt.Rows.Count; i++)
